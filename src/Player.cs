@@ -1,0 +1,5 @@
+public class Player
+{
+    public static bool isGameOver;
+    public static int CurLifeValue;
+}
