@@ -1,5 +1,5 @@
 public class Player
 {
-    public static bool isGameOver;
-    public static int CurLifeValue;
+	public static bool isGameOver;
+	public static int CurLifeValue;
 }

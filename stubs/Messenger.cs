@@ -4,18 +4,18 @@ using System.Collections.Generic;
 
 public static class Messenger
 {
-    public static Dictionary<string, Delegate> listeners = new();
+	public static Dictionary<string, Delegate> listeners = new();
 
-    public static void Broadcast(string eventType)
-    {
-        (listeners.GetValueOrDefault(eventType) as Action)?.Invoke();
-    }
+	public static void Broadcast(string eventType)
+	{
+		(listeners.GetValueOrDefault(eventType) as Action)?.Invoke();
+	}
 }
 
 public static class Messenger<T>
 {
-    public static void Broadcast(string eventType, T arg)
-    {
-        (Messenger.listeners.GetValueOrDefault(eventType) as Action<T>)?.Invoke(arg);
-    }
+	public static void Broadcast(string eventType, T arg)
+	{
+		(Messenger.listeners.GetValueOrDefault(eventType) as Action<T>)?.Invoke(arg);
+	}
 }

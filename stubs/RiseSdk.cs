@@ -1,10 +1,10 @@
-// Stand-in for the RiseSdk ad service: shows no ad; the result comes through ShowRevive.ReviveVideoBack.
+// Stand-in for the RiseSdk ad service: shows no ad; the example hands back its result.
 public class RiseSdk
 {
-    public static RiseSdk Instance = new();
+	public static RiseSdk Instance = new();
 
-    public void ShowRewardAd(int id)
-    {
-        System.Console.WriteLine("ShowRewardAd " + id);
-    }
+	public void ShowRewardAd(int id)
+	{
+		System.Console.WriteLine("ShowRewardAd " + id);
+	}
 }
