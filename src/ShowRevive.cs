@@ -33,8 +33,8 @@ public class ShowRevive : MonoBehaviour
         if (IsShowVideo == true) { return; }
         if (timeProgress.value > 0)
         {
-            // Lerp clamps its factor to 0..1, so the bar reaches 0 exactly DelayTime seconds after
-            // enabling; 2.5 seconds in it reads 0.5.
+            // Lerp clamps its factor to 0..1, so the bar reaches 0 after exactly DelayTime seconds
+            // of countdown; 2.5 seconds in it reads 0.5.
             timeProgress.value = Mathf.Lerp(1, 0, (Time.time - tempTime) / DelayTime);
         }
         else
@@ -57,6 +57,7 @@ public class ShowRevive : MonoBehaviour
         if (!b)
         {
             IsShowVideo = false;
+            tempTime = Time.time - (1 - timeProgress.value) * DelayTime;
         }
         else
         {
