@@ -8,7 +8,7 @@ public class EnemyAnimation : MonoBehaviour {
 		animation.wrapMode = WrapMode.Loop;
 	}
 	
-	private string preAimName;
+	private string preAnimName;
 	private bool bReload;
 	private bool bTest;
 	private AnimationState shoot;
@@ -34,7 +34,7 @@ public class EnemyAnimation : MonoBehaviour {
 			// This replays the looping clip only when nothing is playing.
 			if(!animation.isPlaying)
 			{
-				animation.CrossFade(preAimName);
+				animation.CrossFade(preAnimName);
 			}
 			else
 			{
@@ -45,7 +45,7 @@ public class EnemyAnimation : MonoBehaviour {
 	
 	public void playAnimByName(string animName)
 	{
-		preAimName = animName;
+		preAnimName = animName;
 		
 		if(animName.StartsWith("die") || animName.Contains("reload"))
 		{
