@@ -10,7 +10,7 @@ public class EnemyAnimation : MonoBehaviour {
 	
 	private string preAnimName;
 	private bool bReload;
-	private bool bTest;
+	private bool bCheckLoop;
 	private AnimationState shoot;
 	
 	void Update()
@@ -29,7 +29,7 @@ public class EnemyAnimation : MonoBehaviour {
 			return;
 		}
 		
-		if(bTest)
+		if(bCheckLoop)
 		{
 			// This replays the looping clip only when nothing is playing.
 			if(!animation.isPlaying)
@@ -38,7 +38,7 @@ public class EnemyAnimation : MonoBehaviour {
 			}
 			else
 			{
-				bTest = false;
+				bCheckLoop = false;
 			}
 		}
 	}
@@ -62,13 +62,13 @@ public class EnemyAnimation : MonoBehaviour {
 				animation[animName].wrapMode = WrapMode.Once;
 				animation.CrossFade(animName);
 			}
-			bTest = false;
+			bCheckLoop = false;
 		}
 		else
 		{
 			animation.wrapMode = WrapMode.Loop;
 			animation.Play(animName);
-			bTest = true;
+			bCheckLoop = true;
 		}
 	}
 }
